@@ -3,7 +3,7 @@ using UnityEngine;
 public class SetShaderOffsets : MonoBehaviour
 {
 
-    private Vector4 platformCurveAmount;
+    public Vector4 platformCurveAmount;
 
     // Start is called before the first frame update
     void Start()

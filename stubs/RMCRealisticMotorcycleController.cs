@@ -1,0 +1,2 @@
+// Stand-in for an outside asset's bike controller, not to be had here.
+public class RMCRealisticMotorcycleController : UnityEngine.MonoBehaviour { }
